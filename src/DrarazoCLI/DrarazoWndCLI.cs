@@ -50,6 +50,7 @@ namespace DrarazoCLI
             if (_hWnd != null)
             {
                 Module1.DestroyWindow(_hWnd);
+                _hWnd = null;
             }
         }
         /// <summary>
@@ -65,8 +66,6 @@ namespace DrarazoCLI
         public void Dispose()
         {
             this.Dispose(true);
-            // Dispose does not reset _hWnd, so a second call passes the same handle to
-            // DestroyWindow again.
             System.GC.SuppressFinalize((object)this);
         }
     }

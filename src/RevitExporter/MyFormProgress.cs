@@ -163,6 +163,16 @@ namespace RevitExporter
         }
 
         /// <summary>
+        /// 定时器事件：显示已用时间和导出进度
+        /// </summary>
+        private void OnMyTimer(object sender, ElapsedEventArgs e)
+        {
+            this.labelTime.Text = "已用时间：" + this.clock.Elapsed.ToString(@"hh\:mm\:ss");
+            this.labelResult.Text = "几何对象：" + this.m_iIndex + "/" + this.m_iCount
+                + "  三角形：" + this.m_iTriange;
+        }
+
+        /// <summary>
         /// 取消按钮
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
