@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RevitExporter;
@@ -86,6 +87,9 @@ namespace RevitExporter.Tests
             form.btnOK.PerformClick();
 
             Assert.True(form.IsDisposed);
+            System.Timers.Timer timer = (System.Timers.Timer)typeof(MyFormProgress)
+                .GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.False(timer.Enabled);
         }
     }
 }

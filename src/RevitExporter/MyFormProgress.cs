@@ -79,7 +79,9 @@ namespace RevitExporter
             this.labelTime = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.components = new System.ComponentModel.Container();
             this.timer1 = new System.Timers.Timer(); 
+            this.components.Add(this.timer1);
             this.SuspendLayout();
              
             // 
