@@ -49,7 +49,7 @@ namespace DrarazoCLI
         {
             if (_hWnd != null)
             {
-                Module1.DestroyWindow(_hWnd);
+                User32.DestroyWindow(_hWnd);
                 _hWnd = null;
             }
         }

@@ -13,7 +13,7 @@ namespace DrarazoCLI.Native
     /// <summary>
     /// The user32 functions that DrarazoWndCLI calls.
     /// </summary>
-    public static class Module1
+    public static class User32
     {
         [DllImport("user32.dll")]
         [return: MarshalAs(UnmanagedType.Bool)]
