@@ -66,7 +66,7 @@ namespace DrarazoCLI
         public void Dispose()
         {
             this.Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
 }
