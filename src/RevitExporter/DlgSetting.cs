@@ -131,8 +131,7 @@ namespace RevitExporter
 
         #region Dispose
          
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] 
-            bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

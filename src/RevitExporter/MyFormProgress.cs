@@ -198,8 +198,7 @@ namespace RevitExporter
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] 
-            bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // Managed components are released only on explicit disposal, never on the finalizer
             // path.
